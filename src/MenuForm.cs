@@ -128,7 +128,7 @@ namespace MultiClientTcp
         private void AllPlayersConnected(Panel teamPanel, Panel colourPanel)
         {
             // If you are doing something on a differant thread to the thread the object is created in you need to incokle!
-            if (teamPanel.InvokeRequired || colourPanel.InvokeRequired)
+            if (InvokeRequired || teamPanel.InvokeRequired || colourPanel.InvokeRequired)
             {
                 // Will Invoke it and start again
                 Invoke(new UpdateDisplayDelegate(AllPlayersConnected), teamPanel, colourPanel);

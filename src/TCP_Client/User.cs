@@ -106,6 +106,8 @@ namespace MultiClientTcp
 
         private void TeamSelection_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // A closed team selection has no window left to show team changes in: they are dropped, not the connection.
+            teamSelection = null;
             menu.Show();
         }
 
