@@ -53,6 +53,12 @@ namespace MultiClientTcp
                 // Wait for Read to complete.
                 serverRead.WaitOne();
 
+                // The connection was closed while reading: nothing was read.
+                if (client == null)
+                {
+                    break;
+                }
+
                 // Read Data
                 byte[] data = state.buffer;
                 state.Reset();
@@ -75,6 +81,10 @@ namespace MultiClientTcp
                 NetworkStream stream = (NetworkStream)ar.AsyncState;
                 // End Async read, which allows for the underlying thread to continue. If the return of this is 0 bytes, than the client is, possibly disconnected.
                 int read = stream.EndRead(ar);
+                if (read == 0)
+                {
+                    closeClient();
+                }
                 serverRead.Set();
             }
             catch (System.IO.IOException)
@@ -91,6 +101,11 @@ namespace MultiClientTcp
         public void Send(Byte[] buffer)
         {
             // Method is called from the user class, to send data to the server
+            if (client == null)
+            {
+                Console.WriteLine("Not sent: not connected to the server.");
+                return;
+            }
             TcpStateObject state = new TcpStateObject();
 
             NetworkStream stream = client.GetStream();

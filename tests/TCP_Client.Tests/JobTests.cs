@@ -90,6 +90,26 @@ namespace TCP_Client.Tests
         }
 
         [Fact]
+        public void ServerLeavingClosesTheConnection()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            Player player = NewPlayer();
+            player.Connect("127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
+            TcpClient connection = server.AcceptTcpClient();
+            byte[] allConnected = DataSerializer.Serialize(new ConnectionData { isAllConnected = true });
+            connection.GetStream().Write(allConnected, 0, allConnected.Length);
+            Assert.True(Player.WaitFor(() => player.Shows("TeamPanel")));
+
+            connection.Client.Shutdown(SocketShutdown.Send);
+            connection.ReceiveTimeout = 10000;
+            Assert.Equal(0, connection.GetStream().Read(new byte[1], 0, 1));
+            // With no server left, Join a Team sends nothing and does not fail.
+            Player.Read(player.Menu, () => { ((Button)Player.Find(player.Menu, "JoinTeamBtn")).PerformClick(); return true; });
+            server.Stop();
+        }
+
+        [Fact]
         public void AllPlayersConnectedShowsTheUsernamePanel()
         {
             Player player = AllConnected(out Peer peer);
