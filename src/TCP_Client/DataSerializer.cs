@@ -1,4 +1,7 @@
+using System;
+using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MultiClientTcp
@@ -20,7 +23,21 @@ namespace MultiClientTcp
         {
             using (MemoryStream stream = new MemoryStream(data))
             {
-                return (DataTemplate)new BinaryFormatter().Deserialize(stream);
+                return (DataTemplate)new BinaryFormatter { Binder = new MessageBinder() }.Deserialize(stream);
+            }
+        }
+
+        // Only the messages, and the colours they hold, are made from what the network sends.
+        private class MessageBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = typeName == typeof(Color).FullName ? typeof(Color) : typeof(DataTemplate).Assembly.GetType(typeName);
+                if (type == null || (type != typeof(Color) && !type.IsSubclassOf(typeof(DataTemplate))))
+                {
+                    throw new SerializationException("Not a message: " + typeName);
+                }
+                return type;
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.Serialization;
 using MultiClientTcp;
 using Xunit;
 
@@ -40,6 +41,22 @@ namespace TCP_Client.Tests
             Assert.True(round.teamColour == Color.Blue);
             Assert.Equal(7, round.clicks);
             Assert.Equal(12, round.teamClicks);
+        }
+
+        [Serializable]
+        private class NotAMessage
+        {
+            public static bool made;
+
+            [OnDeserialized]
+            private void Made(StreamingContext context) => made = true;
+        }
+
+        [Fact]
+        public void OnlyMessagesAreMadeFromTheNetwork()
+        {
+            Assert.Throws<SerializationException>(() => DataSerializer.Deserialize(DataSerializer.Serialize(new NotAMessage())));
+            Assert.False(NotAMessage.made);
         }
     }
 }
