@@ -18,13 +18,15 @@ namespace MultiClientTcp
         public Client(User parent, string ipA, int port)
         {
             this.parent = parent;
-            address = decodeIPAddress(ipA);
-            this.port = port;
-
-            IPEndPoint ServerEndPoint = new IPEndPoint(address, port);
 
             try
             {
+                // A mistyped address or port fails to connect, as an unreachable server does.
+                address = decodeIPAddress(ipA);
+                this.port = port;
+
+                IPEndPoint ServerEndPoint = new IPEndPoint(address, port);
+
                 // Creates the TcpClient that will connect to the server.
                 TcpClient networkClient = new TcpClient(ServerEndPoint.Address.ToString(), ServerEndPoint.Port);
                 client = networkClient;
@@ -36,6 +38,10 @@ namespace MultiClientTcp
             catch (SocketException error)
             {
                 Console.WriteLine("SocketException: {0}", error);
+            }
+            catch (Exception error) when (error is FormatException || error is OverflowException || error is ArgumentException)
+            {
+                Console.WriteLine("Mistyped endpoint: {0}", error);
             }
         }
 

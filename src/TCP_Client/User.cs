@@ -33,8 +33,9 @@ namespace MultiClientTcp
 
         public bool connectClient(string address, string port)
         {
-            // Initializes the client network socket.
-            connection = new Client(this, address, Int32.Parse(port));
+            // Initializes the client network socket. A port that is not a number is out of range: it fails to connect.
+            int portNumber;
+            connection = new Client(this, address, Int32.TryParse(port, out portNumber) ? portNumber : -1);
 
             // If the client is successfully connected, Connected will return true. Checking for nulls to avoid occasional unintended runtime errors.
             bool connected = (connection.client != null && connection.client.Connected ) ? true : false;

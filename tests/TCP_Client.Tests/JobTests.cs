@@ -87,6 +87,14 @@ namespace TCP_Client.Tests
             Assert.True(Player.WaitFor(() => Player.Popup("Connection Failed")));
             Assert.True(player.Shows("TCPconnectionPanel"));
             Assert.False(player.Shows("WaitingForPlayersLab"));
+
+            // Mistyped, the address or the port fails to connect.
+            foreach (string typo in new[] { "127.0.0.l:5000", "127.0.0.1:" })
+            {
+                player.Type("IPendpoint", typo);
+                Player.Press(player.Menu, "ConnectBtn");
+                Assert.True(player.Shows("TCPconnectionPanel"));
+            }
         }
 
         [Fact]
@@ -104,8 +112,10 @@ namespace TCP_Client.Tests
             connection.Client.Shutdown(SocketShutdown.Send);
             connection.ReceiveTimeout = 10000;
             Assert.Equal(0, connection.GetStream().Read(new byte[1], 0, 1));
-            // With no server left, Join a Team sends nothing and does not fail.
-            Player.Read(player.Menu, () => { ((Button)Player.Find(player.Menu, "JoinTeamBtn")).PerformClick(); return true; });
+            // With no server left, Join a Team sends nothing and does not fail. A user's click comes later than
+            // the client forgetting the connection it has just closed.
+            System.Threading.Thread.Sleep(200);
+            Player.Press(player.Menu, "JoinTeamBtn");
             server.Stop();
         }
 

@@ -93,6 +93,9 @@ namespace TCP_Client.Tests
         // Begun, not waited for: a click may open a modal window.
         public static void Click(Form form, string button) => form.BeginInvoke((Action)(() => ((Button)Find(form, button)).PerformClick()));
 
+        // Waited for, so that what the click throws fails the test: for a click that opens no window.
+        public static void Press(Form form, string button) => Read(form, () => { ((Button)Find(form, button)).PerformClick(); return true; });
+
         public bool Shows(string control) => Read(Menu, () => Find(Menu, control).Visible);
 
         public static T Read<T>(Form form, Func<T> read) => (T)form.Invoke(read);
