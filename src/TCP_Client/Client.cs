@@ -28,8 +28,7 @@ namespace MultiClientTcp
                 IPEndPoint ServerEndPoint = new IPEndPoint(address, port);
 
                 // Creates the TcpClient that will connect to the server.
-                TcpClient networkClient = new TcpClient(ServerEndPoint.Address.ToString(), ServerEndPoint.Port);
-                client = networkClient;
+                client = new TcpClient(ServerEndPoint.Address.ToString(), ServerEndPoint.Port);
             }
             catch (ArgumentNullException error)
             {
@@ -112,8 +111,6 @@ namespace MultiClientTcp
                 Console.WriteLine("Not sent: not connected to the server.");
                 return;
             }
-            TcpStateObject state = new TcpStateObject();
-
             NetworkStream stream = client.GetStream();
 
             string data = DataSerializer.Deserialize(buffer).ToString();

@@ -38,7 +38,7 @@ namespace MultiClientTcp
             connection = new Client(this, address, Int32.TryParse(port, out portNumber) ? portNumber : -1);
 
             // If the client is successfully connected, Connected will return true. Checking for nulls to avoid occasional unintended runtime errors.
-            bool connected = (connection.client != null && connection.client.Connected ) ? true : false;
+            bool connected = connection.client != null && connection.client.Connected;
 
             if (connected)
             {
