@@ -1,4 +1,3 @@
-using MultiClientTcp;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -48,7 +47,7 @@ namespace MultiClientTcp
             IPendpoint.Text = "192.168.1.216:1234";
             usernameTB.Text = "Alex";
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void MenuForm_Load(object sender, EventArgs e)
         {
             // Initialize Background Worker
             ClientWorker.DoWork += ClientWorker_DoWork;
@@ -572,7 +571,7 @@ namespace MultiClientTcp
             this.Margin = new Padding(3, 2, 3, 2);
             this.Name = "MenuForm";
             this.Text = "Form1";
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.MenuForm_Load);
             this.TCPconnectionPanel.ResumeLayout(false);
             this.TCPconnectionPanel.PerformLayout();
             this.MinigamePanel.ResumeLayout(false);
