@@ -15,14 +15,14 @@ namespace MultiClientTcp
         private int port;
         private ManualResetEvent serverRead = new ManualResetEvent(false);
 
-        public Client(User parent, string ipA, int port)
+        public Client(User parent, string ipAddress, int port)
         {
             this.parent = parent;
 
             try
             {
                 // A mistyped address or port fails to connect, as an unreachable server does.
-                address = decodeIPAddress(ipA);
+                address = decodeIPAddress(ipAddress);
                 this.port = port;
 
                 IPEndPoint ServerEndPoint = new IPEndPoint(address, port);
